@@ -252,7 +252,7 @@ namespace Family_Finances
                 string curYear = System.DateTime.Now.Year.ToString();
                 if (tstYear != curYear)
                 {
-                    evrivoPrompt.htmlPrompt forBal = new evrivoPrompt.htmlPrompt();
+                    smmPrompt.htmlPrompt forBal = new smmPrompt.htmlPrompt();
                     forBal.title = "";
                     forBal.Width = 1000;
                     forBal.Height = 350;
