@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Drawing;
+using System.Linq;
 using iniSupport;
 
 namespace Family_Finances
@@ -173,11 +174,43 @@ namespace Family_Finances
             btnSaveNotifyList.BackColor = Color.LightGreen;
         }
 
+        private void btnLoadNotifyList_Click(object sender, EventArgs e)
+        {
+            // The inverse of btnSaveNotifyList_Click: one item a line.
+            if (!File.Exists("NotifyList.txt")) { return; }
+            btnLoadNotifyList.BackColor = Color.LightYellow;
+            lstNotify.Items.Clear();
+            foreach (string item in File.ReadAllLines("NotifyList.txt"))
+            {
+                lstNotify.Items.Add(item);
+            }
+            btnLoadNotifyList.BackColor = Color.LightGreen;
+        }
+
         private void btnSaveWorkGrid_Click(object sender, EventArgs e)
         {
             btnSaveWorkGrid.BackColor = Color.LightYellow;
             dgv_saveGrid(dgvWorking, "VerticalGrid.prn", true, true);
             btnSaveWorkGrid.BackColor = Color.LightGreen;
+        }
+
+        private void btnLoadWorkGrid_Click(object sender, EventArgs e)
+        {
+            // The inverse of btnSaveWorkGrid_Click: after the header line each row is a line of
+            // tab-ended fields, an empty cell written as two spaces. The all-empty line is the
+            // grid's new-row placeholder, which the grid adds again by itself.
+            if (!File.Exists("VerticalGrid.prn")) { return; }
+            btnLoadWorkGrid.BackColor = Color.LightYellow;
+            dgvWorking.Rows.Clear();
+            foreach (string line in File.ReadAllLines("VerticalGrid.prn").Skip(1))
+            {
+                string[] fields = line.Split('\t').Take(dgvWorking.ColumnCount).Select(f => f == "  " ? null : f).ToArray();
+                if (fields.Any(f => f != null))
+                {
+                    dgvWorking.Rows.Add(fields);
+                }
+            }
+            btnLoadWorkGrid.BackColor = Color.LightGreen;
         }
 
 

@@ -199,6 +199,16 @@ namespace Family_Finances
             adjustVertical();
         }
 
+        private void familyFinances_Load(object sender, EventArgs e)
+        {
+            // The constructor sets gblAbort when the user chose Exit or the workbook could not
+            // be opened; the form is then closed before it is used.
+            if (gblAbort)
+            {
+                this.Close();
+            }
+        }
+
         /// <summary>
         /// Reads one worksheet through OLE DB into a DataTable and binds it to the grid. Returns
         /// false on any failure, after showing the message; the grid keeps its old source in that
