@@ -205,7 +205,7 @@ namespace Family_Finances
             int wsRow = xl_LastRowValCol(xlSheet, 1) + 1;
             
             // The result is used as found or not found. Callers treat 0 as "not listed".
-            return xl_RangeFindRow(xlSheet, "A1:A", 1, srchTerm);
+            return xl_RangeFindRow(xlSheet, "A1:A", wsRow, srchTerm);
         }
 
         private void xl_FormatCell(Excel.Worksheet ws, int rowInt, string colStr, string cellFormat="0")

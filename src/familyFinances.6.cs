@@ -210,7 +210,7 @@ namespace Family_Finances
                 DialogResult dr = transFoundPrompt(ws, r, fRow);
                 if (dr == System.Windows.Forms.DialogResult.Yes)
                 {
-                    string checkNum = xl_GetCellValue(ws, fRow, 4)[3];
+                    string checkNum = xl_GetCellValue(ws, fRow, 3)[3];
                     // The cleared date goes in column H, which is the column the previous check
                     // tests, and the cell is coloured with the chosen reconcile colour.
                     ws.Cells[fRow, 8].Value = this.dtpToday.Value.ToString("dd-MMM-yy");
@@ -239,7 +239,7 @@ namespace Family_Finances
         private DialogResult transFoundPrompt(Excel.Worksheet ws, smmPrompt.htmlPrompt prompt, int fRow)
         {
             //First get check number for display
-            string checkNum = xl_GetCellValue(ws, fRow, 4)[3].Trim();
+            string checkNum = xl_GetCellValue(ws, fRow, 3)[3].Trim();
             if(checkNum != "") { checkNum = " Check No: " + checkNum;}
             //Set Up the Prompter
             string payee = xl_GetCellValue(ws, fRow, 4)[3];

@@ -16,13 +16,12 @@ namespace Family_Finances
 			string reconDate = cmboReconcile.Text;
 			Excel.Worksheet worksheet;
 			worksheet = xl_SheetSelectByName(reconDate);
-			setBottomRow(worksheet);
 			// Amount entry is enabled only once the named worksheet has been found.
 			if (worksheet == null)
 			{
 				MessageBox.Show("The Worksheet named: " + reconDate + " could not be found." + "\r\n\r\nNo Action is being taken. Start Over.", "Worksheet Not Found!", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 			}
-			else { txtReconAmt.Enabled = true; }
+			else { setBottomRow(worksheet); txtReconAmt.Enabled = true; }
 		}
 		private void dtpReconStop_ValueChanged(object sender, EventArgs e)
 		{
