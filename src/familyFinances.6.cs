@@ -176,12 +176,13 @@ namespace Family_Finances
             int fRow = lastRow;
             while(fRow > topRow && fRow > 0)
             {
-                // Each pass searches upward from lastRow, so setting lastRow = fRow - 1 on a skip
-                // moves the next search just above the match it skipped.
+                // Each pass searches upward from the row above lastRow, so setting lastRow = fRow
+                // on a skip moves the next search just above the match it skipped.
                 fRow = findAmtRow(ws, lastRow, amt);
-                // A match at or above the top limit ends the search. The amount is copied to
-                // txtAmount so it can be entered as a new transaction.
-                if (fRow <= topRow)
+                // A match at or above the top limit, or none (findAmtRow's -1 or -2), ends the
+                // search. The amount is copied to txtAmount so it can be entered as a new
+                // transaction.
+                if (fRow <= topRow || fRow < 0)
                 {
                     lstAdd(lstReconcile, showAmt + " Not Found! Check Your Typing!");
                     this.txtAmount.Text = this.txtReconAmt.Text;
@@ -194,7 +195,7 @@ namespace Family_Finances
                 if(ws.Cells[fRow, 1].value > this.dtpToday.Value)
                 {
                     lstAdd(lstReconcile, showAmt + " *** Early Transaction Skipped. @" + checkDate + " on " + fRow.ToString());
-                    lastRow = fRow - 1;
+                    lastRow = fRow;
                     continue;
                 }
 
@@ -203,7 +204,7 @@ namespace Family_Finances
                 if (ws.Cells[fRow, 8].Text.Trim() != "")
                 {
                     lstAdd(lstReconcile, showAmt + " *** Previously Cleared Transaction Skipped. @" + checkDate + " on " + fRow.ToString());
-                    lastRow = fRow - 1;
+                    lastRow = fRow;
                     continue;
                 }
 
@@ -230,7 +231,7 @@ namespace Family_Finances
                 if (dr == System.Windows.Forms.DialogResult.Retry)
                 {
                     lstAdd(lstReconcile, showAmt + " *** Transaction Skipped. @" + fRow.ToString());
-                    lastRow = fRow - 1;
+                    lastRow = fRow;
                     continue;
                 }
             }
