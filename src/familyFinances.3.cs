@@ -763,7 +763,10 @@ namespace Family_Finances
           
             string eVal = dgv.Rows[tRow].Cells[tCol].Value.ToString();
 
-            if (dgv.Columns[tCol].HeaderText == "Amount")
+            // A rewritten value is written back only when it differs: Mono raises
+            // CellValueChanged again even for an unchanged value, so this handler would call
+            // itself without end.
+            if (dgv.Columns[tCol].HeaderText == "Amount" && fixDollars(eVal) != eVal)
             {
                 // Amounts are rewritten as "$#,##0.00". Text that cannot be read as a number
                 // becomes $0.00.
@@ -777,7 +780,7 @@ namespace Family_Finances
                 {
                     dgv.Rows[tRow].Cells[tCol].Style.BackColor = defErrColor;
                 }
-                else
+                else if (dateTest != eVal)
                 {
                     // Valid dates are stored in dd-MMM-yyyy form. Invalid ones keep the typed text
                     // and are shown in the error color.
