@@ -16,6 +16,10 @@ namespace smmPrompt
         public htmlPrompt()
         {
             InitializeComponent();
+            // Callers leave a prompt to the garbage collector. Under Mono, finalizing a form that
+            // was shown takes the lock that Application.Exit holds while the main form's
+            // FormClosing waits for pending finalizers (releaseObject), so Exit would hang.
+            GC.SuppressFinalize(this);
         }
 
         public string setPrompt
