@@ -743,7 +743,10 @@ namespace Family_Finances
                 "Delete Entry", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             if (delMsg == DialogResult.OK)
             {
-                dgv.Rows.RemoveAt(vRow);
+                // The grids are bound to their sheets' tables, so the bound row itself is
+                // deleted, as .NET's Rows.RemoveAt does; Mono's RemoveAt drops the last row from
+                // view and leaves the table alone.
+                ((DataRowView)dgv.Rows[vRow].DataBoundItem).Delete();
             }
         }
 
