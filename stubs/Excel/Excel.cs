@@ -308,9 +308,12 @@ namespace Microsoft.Office.Interop.Excel
             get { return range.RangeAddress.FirstAddress.RowNumber; }
         }
 
-        public RangeColumns Columns
+        /// <summary>
+        /// The range's columns, numbered from 1.
+        /// </summary>
+        public Dictionary<int, Range> Columns
         {
-            get { return new RangeColumns(sheet, range); }
+            get { return Enumerable.Range(1, range.ColumnCount()).ToDictionary(n => n, n => new Range(sheet, range.Column(n).AsRange())); }
         }
 
         /// <summary>
@@ -411,23 +414,6 @@ namespace Microsoft.Office.Interop.Excel
             {
                 target.SetValue(text);
             }
-        }
-    }
-
-    public class RangeColumns
-    {
-        private readonly IXLWorksheet sheet;
-        private readonly IXLRange range;
-
-        internal RangeColumns(IXLWorksheet sheet, IXLRange range)
-        {
-            this.sheet = sheet;
-            this.range = range;
-        }
-
-        public Range this[int column]
-        {
-            get { return new Range(sheet, range.Column(column).AsRange()); }
         }
     }
 

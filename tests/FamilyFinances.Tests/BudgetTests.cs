@@ -28,16 +28,17 @@ namespace FamilyFinances.Tests
         }
 
         /// <summary>
-        /// Calculates the working grid over the next calendar month after today.
+        /// Calculates the working grid over the next calendar month after today; returns its
+        /// first day.
         /// </summary>
-        private static void calculateNextMonth(Sandbox s, out DateTime start, out DateTime stop)
+        private static DateTime calculateNextMonth(Sandbox s)
         {
             s.Tab("Vertical Budget");
-            start = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1);
-            stop = start.AddMonths(1).AddDays(-1);
+            DateTime start = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1);
             s.Get<DateTimePicker>("dtpStart").Value = start;
-            s.Get<DateTimePicker>("dtpStop").Value = stop;
+            s.Get<DateTimePicker>("dtpStop").Value = start.AddMonths(1).AddDays(-1);
             s.Click("btnCalcVert");
+            return start;
         }
 
         [Fact]
@@ -46,8 +47,7 @@ namespace FamilyFinances.Tests
             using (var s = new Sandbox())
             {
                 s.Start();
-                DateTime start, stop;
-                calculateNextMonth(s, out start, out stop);
+                DateTime start = calculateNextMonth(s), stop = start.AddMonths(1).AddDays(-1);
                 List<string[]> grid = rows(s);
                 Assert.Equal(grid.Select(r => r[0]).OrderBy(k => k, StringComparer.Ordinal), grid.Select(r => r[0]));
                 Assert.All(grid, r => Assert.InRange(DateTime.Parse(r[1]), start, stop));
@@ -107,8 +107,7 @@ namespace FamilyFinances.Tests
             using (var s = new Sandbox())
             {
                 s.Start();
-                DateTime start, stop;
-                calculateNextMonth(s, out start, out stop);
+                calculateNextMonth(s);
                 List<string[]> grid = rows(s);
                 List<string[]> published = grid.SkipWhile(r => r[6] != "S").ToList();
                 s.Click("btnPublish");
