@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Xunit;
@@ -89,50 +87,38 @@ namespace FamilyFinances.Tests
                 { "Vertical Budget", new Size(635, 500) }, { "Utilities", new Size(640, 750) }, { "Accounts", new Size(445, 355) },
                 { "Reconcile", new Size(750, 350) }
             };
-            // Application.Exit leaves a quit message on its thread: the test runs on a thread of
-            // its own, in the background so that an Exit that hangs fails the test and not the run.
-            Exception failure = null;
-            Thread thread = new Thread(() =>
+            using (var s = new Sandbox())
             {
-                try
+                s.Start();
+                foreach (string page in sizes.Keys.Reverse())
                 {
-                    using (var s = new Sandbox())
-                    {
-                        s.Start();
-                        foreach (string page in sizes.Keys.Reverse())
-                        {
-                            s.Tab(page);
-                            Assert.Equal(sizes[page], s.Form.Size);
-                            Assert.Equal(sizes[page] - new Size(13, 38), s.Get<TabControl>("tcMain").Size);
-                            Assert.EndsWith(page == "Hide_Form" ? "Hide" : page, s.Form.Text.Replace("Account Reconciliation", "Reconcile"));
-                        }
-                        DataGridView debits = s.Get<DataGridView>("dgvDebits");
-                        debits.Rows[0].Cells[2].Value = "$1,250.00";
-                        Sandbox.Raise(debits, "KeyUp", new KeyEventArgs(Keys.Return));
-                        s.Tab("Exit");
-                        s.Form.Location = new Point(120, 80);
-                        s.Click("btnExit");
-                        Assert.False(s.Form.Visible);
-                        Assert.Contains("LastX=120", s.Ini);
-                        Assert.Contains("LastY=80", s.Ini);
-                        using (XLWorkbook book = new XLWorkbook("FamilyFinances.xlsx"))
-                        {
-                            Assert.Equal(1250.0, book.Worksheet("Debits").Cell(2, 3).GetDouble());
-                        }
-                    }
+                    s.Tab(page);
+                    Assert.Equal(sizes[page], s.Form.Size);
+                    Assert.Equal(sizes[page] - new Size(13, 38), s.Get<TabControl>("tcMain").Size);
+                    Assert.EndsWith(page == "Hide_Form" ? "Hide" : page, s.Form.Text.Replace("Account Reconciliation", "Reconcile"));
                 }
-                catch (Exception e)
+                DataGridView debits = s.Get<DataGridView>("dgvDebits");
+                debits.Rows[0].Cells[2].Value = "$1,250.00";
+                Sandbox.Raise(debits, "KeyUp", new KeyEventArgs(Keys.Return));
+                s.Tab("Exit");
+                s.Form.Location = new Point(120, 80);
+                // The dialogs that earlier tests left to the collector are finalized first: Mono
+                // finalizes a shown form under the lock that Application.Exit holds while
+                // FormClosing waits for finalizers.
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                s.Click("btnExit");
+                // With no main form of Application.Run, Mono posts Exit's quit message to the
+                // first thread that used Windows Forms, this one: it is taken here, or the next
+                // dialog shown would close at once.
+                Application.DoEvents();
+                Assert.False(s.Form.Visible);
+                Assert.Contains("LastX=120", s.Ini);
+                Assert.Contains("LastY=80", s.Ini);
+                using (XLWorkbook book = new XLWorkbook("FamilyFinances.xlsx"))
                 {
-                    failure = e;
+                    Assert.Equal(1250.0, book.Worksheet("Debits").Cell(2, 3).GetDouble());
                 }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "Exit did not return");
-            if (failure != null)
-            {
-                ExceptionDispatchInfo.Capture(failure).Throw();
             }
         }
     }
