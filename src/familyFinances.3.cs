@@ -145,13 +145,13 @@ namespace Family_Finances
 
                 tt = rawType.Substring(1, 1);
 
-                // On the receiving side only type B or C gets a signed formula in column I. Any
-                // other type still gets the J formula.
+                // On the receiving side B, and C or V as on the From side, get a signed formula in
+                // column I. Any other type still gets the J formula.
                 if (tt == "B")
                 {
                     txn = "Credit";
                 }
-                else if (tt == "C")
+                else if (tt == "C" || tt == "V")
                 {
                     txn = "Credit";
                 }
@@ -176,7 +176,7 @@ namespace Family_Finances
                     // Money arriving in a bank account raises its balance.
                     tList.Add("=IF(F" + wsRow.ToString() + "=\"Credit\",G" + wsRow.ToString() + ",-G" + wsRow.ToString() + ")");
                 }
-                else if (tt == "C")
+                else if (tt == "C" || tt == "V")
                 {
                     // Money arriving in a charge account pays it down, so the amount is negated.
                     tList.Add("=IF(F" + wsRow.ToString() + "=\"Credit\",-G" + wsRow.ToString() + ",G" + wsRow.ToString() + ")");

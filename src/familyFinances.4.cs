@@ -90,9 +90,9 @@ namespace Family_Finances {
             string tmpStr = thisBox.Text;
             int foundIDX = findInListBox(lstBox, tmpStr);
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return) {
-                // The default back colour means isTextValid has not marked this box yet, so Return
-                // keeps focus here.
-                if (thisBox.BackColor == defBackColor) {
+                // Only a box that isTextValid marked as matching moves on. An unmatched box, or one
+                // it has not marked yet, keeps focus on Return.
+                if (thisBox.BackColor != defGoodColor) {
                     thisBox.Focus();
                 } else {
                     thisBox.Text = lstBox.Items[foundIDX].ToString().Trim();

@@ -294,6 +294,11 @@ namespace Family_Finances
                     bankAccount = " ";
                     creditCard = " ";
                 }
+                else
+                {
+                    // No keeps the stored sheets as they were.
+                    return;
+                }
             }
 
             // Values are written to the ini and read back so the fields always hold what was

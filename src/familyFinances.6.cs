@@ -87,6 +87,9 @@ namespace Family_Finances
 
         private int findAmtRow(Excel.Worksheet ws, int lastRow, decimal findAmt)
         {
+            // Row 1 holds the titles and is never read: a search that would start there has run
+            // past the top.
+            if (lastRow <= 2) { return -2; }
             // The search window ends two months before the date in the row just above lastRow. For
             // example, a row dated 15 March stops the search once dates fall to 15 January or
             // earlier.
@@ -95,9 +98,9 @@ namespace Family_Finances
             do
             {
                 i--;
-                // Running past the top of the sheet returns -2. Running out of the date window
-                // returns -1.
-                if (i <= 0) { return -2; }
+                // Running into the title row returns -2. Running out of the date window returns
+                // -1.
+                if (i <= 1) { return -2; }
                 // Column G must equal the amount exactly as a decimal, so a cent's difference is
                 // no match.
                 decimal cellAmt = ws.Cells[i, 7].Value;

@@ -356,6 +356,8 @@ namespace Family_Finances
             // Convert.ToInt32 can still throw on a numeric string that isNumeric accepted but
             // Int32 cannot hold, since nothing here catches it.
             int iTstTime = Convert.ToInt32(tstTime);
+            // One or two digits are whole hours, so "1p" is 100 and "7a" is 700.
+            if (tstTime.Length <= 2) iTstTime = iTstTime * 100;
             // A PM time below 1200 gets 12 hours added, so "1p" (100) becomes 1300, while "12p"
             // (1200) is left as noon.
             if (isPM && iTstTime < 1200) iTstTime = iTstTime + 1200;

@@ -140,6 +140,10 @@ namespace FamilyFinances.Tests
                 s.Start();
                 s.Tab("Vertical Budget");
                 s.Get<ComboBox>("cmboChecking").SelectedItem = "Checking";
+                s.Answer("No");
+                s.Click("btnAssignPayTo");
+                Assert.DoesNotContain("BankAccount=", s.Ini);
+                Assert.DoesNotContain("CreditCard=", s.Ini);
                 s.Get<ComboBox>("cmboCredit").SelectedItem = "Visa";
                 s.Click("btnAssignPayTo");
                 Assert.Contains("BankAccount=Checking", s.Ini);

@@ -67,6 +67,7 @@ namespace FamilyFinances.Tests
                     checking.Cell(9, 7).SetValue(20.0);
                     book.Save();
                 }
+                File.AppendAllText("FamilyFinances.ini", "Hardware=30-Nov-2026\r\n");
                 s.Start();
                 s.Tab("Reconcile");
                 s.Answer("OK");
@@ -89,6 +90,16 @@ namespace FamilyFinances.Tests
                 }, list.Items.Cast<string>().Where(l => l.StartsWith(" ")));
                 Assert.Contains("Found! @ 7 Check No: 1003", s.Seen[1]);
                 Assert.Equal("$75.00", s.Get<TextBox>("txtAmount").Text);
+
+                // The title row is never searched: Continue on the opening balance (row 2), and an
+                // amount that a short sheet does not hold, are not found.
+                s.Answer("Continue");
+                s.Type("txtReconAmt", "2500");
+                Assert.Contains("Found! @ 2", s.Seen.Last());
+                s.Get<ComboBox>("cmboReconcile").SelectedItem = "Hardware";
+                s.Type("txtReconAmt", "10");
+                Assert.Equal(new[] { "    2,500.00 Not Found! Check Your Typing!", "       10.00 Not Found! Check Your Typing!" },
+                    list.Items.Cast<string>().Where(l => l.Contains("Not Found")).Skip(1));
             }
         }
 

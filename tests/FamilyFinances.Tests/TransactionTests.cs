@@ -29,9 +29,17 @@ namespace FamilyFinances.Tests
                     new[] { "txtDate", "txtTime", "txtFrom", "txtTo", "txtAmount" }.Select(b => s.Get<TextBox>(b).Text));
                 Assert.True(s.Get<Button>("btnCommit").Enabled);
                 s.Click("btnCommit");
+                // A (V) sheet on the To side is posted as a (C) sheet is.
+                s.Get<TextBox>("txtTo").Text = "Hardware";
+                s.Type("txtAmount", "125.50");
+                s.Click("btnCommit");
                 Assert.Empty(s.Seen);
                 using (XLWorkbook book = s.CloseAndOpenWorkbook())
                 {
+                    IXLWorksheet vendor = book.Worksheet("Hardware");
+                    Assert.Equal("Credit", vendor.Cell(3, 6).GetString());
+                    Assert.Equal("IF(F3=\"Credit\",-G3,G3)", vendor.Cell(3, 9).FormulaA1);
+                    Assert.Equal(-125.5, vendor.Cell(3, 10).GetDouble(), 6);
                     IXLWorksheet from = book.Worksheet("Checking");
                     Assert.Equal(DateTime.Today, from.Cell(8, 1).GetDateTime());
                     Assert.Equal(new TimeSpan(14, 30, 0), from.Cell(8, 2).GetDateTime().TimeOfDay);
@@ -129,8 +137,8 @@ namespace FamilyFinances.Tests
             {
                 s.Start();
                 s.TypeToday();
-                Assert.Equal(new[] { "1430", "0915", "1205", "0930", "0005", null, null, null },
-                    new[] { "2:30p", "9:15a", "12:05p", "0930", "5", "2400", "-5", "noon" }.Select(t => (string)s.Call("adjTime", t)));
+                Assert.Equal(new[] { "1430", "0915", "1205", "0930", "0500", "1300", "1200", null, null, null },
+                    new[] { "2:30p", "9:15a", "12:05p", "0930", "5", "1p", "12p", "2400", "-5", "noon" }.Select(t => (string)s.Call("adjTime", t)));
                 s.Type("txtTime", "25:00");
                 Assert.Equal(Color.Salmon, s.Get<TextBox>("txtTime").BackColor);
             }
@@ -176,6 +184,8 @@ namespace FamilyFinances.Tests
                 Assert.Equal("City Power", txtTo.Text);
                 txtTo.Text = "Zed";
                 Assert.Equal(Color.Salmon, txtTo.BackColor);
+                s.Key("txtTo", Keys.Return);
+                Assert.Equal("Zed", txtTo.Text);
                 lstTo.SelectedIndex = 1;
                 Rectangle item = lstTo.GetItemRectangle(1);
                 Sandbox.Raise(lstTo, "MouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, item.X + 5, item.Y + 2, 0));
