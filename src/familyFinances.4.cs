@@ -244,10 +244,14 @@ namespace Family_Finances {
             // whichever cell has focus when the key is released.
             dgvRow = e.RowIndex;
             dgvCol = e.ColumnIndex;
+            // .NET raises KeyUp on the grid for the Enter that ends an edit; Mono can drop it (the
+            // first edit of a session), so the edited cell is written here as that Enter would.
+            dgvDebits_KeyUp(sender, new KeyEventArgs(Keys.Return));
         }
         void dgvIncome_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
             dgvRow = e.RowIndex;
             dgvCol = e.ColumnIndex;
+            dgvIncome_KeyUp(sender, new KeyEventArgs(Keys.Return));
         }
 
         void dgvDebits_KeyUp(object sender, KeyEventArgs e) {

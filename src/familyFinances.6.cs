@@ -357,6 +357,9 @@ namespace Family_Finances
 
             //Copy the ini stored CustomColorArray to the dialog
             int[] myColors = iniColors.ToArray();
+            // Mono's ColorDialog reads CustomColors as ARGB values, where .NET reads 0x00BBGGRR:
+            // under Mono they need an opaque alpha, or they show as white.
+            if (Type.GetType("Mono.Runtime") != null) { myColors = myColors.Select(c => c | unchecked((int)0xFF000000)).ToArray(); }
             this.colorDialog1.CustomColors = myColors;
             this.colorDialog1.ShowDialog();
             myColors = this.colorDialog1.CustomColors;
@@ -386,6 +389,9 @@ namespace Family_Finances
             int red = 0;
             int green = 0;
             int blue = 0;
+            // Mono's ColorDialog hands CustomColors back as ARGB, with alpha FF in the top byte
+            // that .NET leaves 0: that byte is no part of the colour.
+            bigNum = bigNum & 0xFFFFFF;
             
             // This splits the number into three base-256 digits. For example, 66051 = 1*65536 +
             // 2*256 + 3, which gives "1, 2, 3".

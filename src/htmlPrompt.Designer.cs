@@ -59,7 +59,7 @@ namespace smmPrompt
             this.btnLeft.Location = new System.Drawing.Point(12, 6);
             this.btnLeft.Name = "btnLeft";
             this.btnLeft.Size = new System.Drawing.Size(110, 28);
-            this.btnLeft.TabIndex = 0;
+            this.btnLeft.TabIndex = 2;
             this.btnLeft.UseVisualStyleBackColor = true;
             // 
             // btnCenter
@@ -77,7 +77,7 @@ namespace smmPrompt
             this.btnRight.Location = new System.Drawing.Point(538, 6);
             this.btnRight.Name = "btnRight";
             this.btnRight.Size = new System.Drawing.Size(110, 28);
-            this.btnRight.TabIndex = 2;
+            this.btnRight.TabIndex = 0;
             this.btnRight.UseVisualStyleBackColor = true;
             // 
             // htmlPrompt

@@ -427,11 +427,18 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// The fill colour.
+        /// The fill colour, set cell by cell: ClosedXML 0.95.4 leaves the cells of a cleared range
+        /// unfilled when the same fill is set on the range as a whole.
         /// </summary>
         public Color Color
         {
-            set { range.Style.Fill.BackgroundColor = XLColor.FromColor(value); }
+            set
+            {
+                foreach (IXLCell cell in range.Cells())
+                {
+                    cell.Style.Fill.BackgroundColor = XLColor.FromColor(value);
+                }
+            }
         }
     }
 }

@@ -110,6 +110,8 @@ namespace FamilyFinances.Tests
                 calculateNextMonth(s);
                 List<string[]> grid = rows(s);
                 List<string[]> published = grid.SkipWhile(r => r[6] != "S").ToList();
+                // A second Publish colours the rows again, as the first did.
+                s.Click("btnPublish");
                 s.Click("btnPublish");
                 using (XLWorkbook book = s.CloseAndOpenWorkbook())
                 {
@@ -127,6 +129,8 @@ namespace FamilyFinances.Tests
                     Assert.Equal("SUM(J2:J" + (summary - 1) + ")", vertical.Cell(summary, 10).FormulaA1);
                     Assert.Equal(XLColor.FromColor(Color.Gold), vertical.Cell(summary, 10).Style.Fill.BackgroundColor);
                     Assert.Equal("d-mmm-yy", vertical.Cell(5, 2).Style.NumberFormat.Format);
+                    Assert.All(published.Select((r, i) => new { r, cell = vertical.Cell(i + 2, 1) }).Where(x => x.r[2] == "Summary" || x.r[6] == "S"),
+                        x => Assert.Equal(XLColor.FromColor(x.r[2] == "Summary" ? Color.Gold : Color.LawnGreen), x.cell.Style.Fill.BackgroundColor));
                 }
             }
         }
@@ -163,9 +167,9 @@ namespace FamilyFinances.Tests
             {
                 s.Start();
                 s.Tab("Vertical Budget");
+                // The first edit is written without the KeyUp of its Enter, which Mono can drop.
                 DataGridView debits = s.Get<DataGridView>("dgvDebits");
                 debits.Rows[0].Cells[2].Value = "$1,250.00";
-                Sandbox.Raise(debits, "KeyUp", new KeyEventArgs(Keys.Return));
                 DataGridView income = s.Get<DataGridView>("dgvIncome");
                 income.Rows[1].Cells[5].Value = "Invoice paid";
                 Sandbox.Raise(income, "KeyUp", new KeyEventArgs(Keys.Return));

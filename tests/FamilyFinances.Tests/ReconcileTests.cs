@@ -17,17 +17,39 @@ namespace FamilyFinances.Tests
             {
                 s.Start();
                 s.Tab("Reconcile");
-                s.Get<ColorDialog>("colorDialog1").Color = Color.Orange;
-                s.Answer("OK");
+                ColorDialog colorDialog = s.Get<ColorDialog>("colorDialog1");
+                colorDialog.Color = Color.Orange;
+                int custom = Color.FromArgb(255, 220, 100).ToArgb();
+                s.Answer(dialog =>
+                {
+                    colorDialog.CustomColors = new[] { custom };
+                    Sandbox.Press(dialog, "OK");
+                });
                 s.Click("btnSetRecColor");
                 Assert.Equal(Color.Orange.ToArgb(), s.Get<Button>("btnSetRecColor").BackColor.ToArgb());
+                // The stored custom colour is offered again.
+                int offered = 0;
+                s.Answer(dialog =>
+                {
+                    offered = colorDialog.CustomColors[0];
+                    Sandbox.Press(dialog, "OK");
+                });
+                s.Click("btnSetRecColor");
+                Assert.Equal(custom, offered);
 
                 s.Get<ComboBox>("cmboReconcile").SelectedItem = "Checking";
                 ListBox list = s.Get<ListBox>("lstReconcile");
                 Assert.Equal("Bottom Row Found: @7", list.Items[0]);
                 Assert.Equal(new DateTime(2026, 11, 30), s.Get<DateTimePicker>("dtpLastStat").Value.Date);
-                s.Answer("Yes");
+                string focused = null;
+                s.Answer(dialog =>
+                {
+                    focused = dialog.ActiveControl.Text;
+                    Sandbox.Press(dialog, "Yes");
+                });
                 s.Type("txtReconAmt", "75");
+                // Enter takes the focused button, Yes.
+                Assert.Equal("Yes", focused);
                 Assert.Equal("       75.00 Found: @7 on 09-Dec-26 1003", list.Items.Cast<string>().Last());
                 Assert.Equal("$75.00", s.Get<TextBox>("txtReconAmt").Text);
                 string prompt = s.Seen.Last();
@@ -38,7 +60,7 @@ namespace FamilyFinances.Tests
 
                 s.Click("btnReconcileDone");
                 Assert.Contains("Checking=" + DateTime.Today.ToString("dd-MMM-yyyy"), s.Ini);
-                Assert.Contains("Color0=RGB(255, 255, 255)", s.Ini);
+                Assert.Contains("Color0=RGB(255, 220, 100)", s.Ini);
                 s.Click("btnSaveReconcile");
                 Assert.Equal(list.Items.Cast<string>(), File.ReadAllLines("Reconciliation.txt"));
                 s.Click("btnClearRecon");
