@@ -746,6 +746,9 @@ namespace Family_Finances
                 // The grids are bound to their sheets' tables, so the bound row itself is
                 // deleted, as .NET's Rows.RemoveAt does; Mono's RemoveAt drops the last row from
                 // view and leaves the table alone.
+                // Mono, unlike .NET, begins an edit on a right-click of the current cell, and that
+                // edit would end in the row that moves up; it is ended here in its own row.
+                dgv.EndEdit();
                 ((DataRowView)dgv.Rows[vRow].DataBoundItem).Delete();
             }
         }

@@ -90,9 +90,9 @@ namespace Family_Finances {
             string tmpStr = thisBox.Text;
             int foundIDX = findInListBox(lstBox, tmpStr);
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return) {
-                // Only a box that isTextValid marked as matching moves on. An unmatched box, or one
-                // it has not marked yet, keeps focus on Return.
-                if (thisBox.BackColor != defGoodColor) {
+                // A box that isTextValid has not marked yet, or whose text matches nothing in the
+                // list, keeps focus on Return; a box holding a listed name takes it and moves on.
+                if (thisBox.BackColor == defBackColor || foundIDX == -1) {
                     thisBox.Focus();
                 } else {
                     thisBox.Text = lstBox.Items[foundIDX].ToString().Trim();
@@ -262,9 +262,8 @@ namespace Family_Finances {
                     return;
                 }
                 string tmpStr = dgvDebits.Rows[dgvRow].Cells[dgvCol].Value.ToString();
-                // Grid row 0 is worksheet row 2 and grid column 0 is worksheet column 1, so the
-                // cell at grid (0,0) is written to sheet cell (2,1).
-                xl_CellUpdate("Debits", dgvRow + 2, dgvCol + 1, tmpStr);
+                // Grid column 0 is worksheet column 1; the row is the entry's own sheet row.
+                xl_CellUpdate("Debits", dgvSheetRow(dgvDebits, dgvRow), dgvCol + 1, tmpStr);
             }
         }
         void dgvIncome_KeyUp(object sender, KeyEventArgs e) {
@@ -273,9 +272,17 @@ namespace Family_Finances {
                     return;
                 }
                 string tmpStr = dgvIncome.Rows[dgvRow].Cells[dgvCol].Value.ToString();
-                // This uses the same offset as Debits: grid (3,2) becomes sheet row 5, column 3.
-                xl_CellUpdate("Income", dgvRow + 2, dgvCol + 1, tmpStr);
+                xl_CellUpdate("Income", dgvSheetRow(dgvIncome, dgvRow), dgvCol + 1, tmpStr);
             }
+        }
+        int dgvSheetRow(DataGridView dgv, int gridRow) {
+            // The title is sheet row 1, so an entry's sheet row is its place in the table + 2. A
+            // deleted entry stays in the table until AcceptChanges, as it stays on the sheet, so
+            // the entries after it keep their rows; one typed into the grid's new row is not in
+            // the table yet and goes below the last.
+            System.Data.DataRow row = ((System.Data.DataRowView)dgv.Rows[gridRow].DataBoundItem).Row;
+            int tableRow = row.Table.Rows.IndexOf(row);
+            return (tableRow < 0 ? row.Table.Rows.Count : tableRow) + 2;
         }
 
         #endregion

@@ -73,6 +73,9 @@ namespace System.Data.OleDb
                     }
                     dataTable.Rows.Add(dataRow);
                 }
+                // As a data adapter's Fill does, the loaded rows are accepted: unchanged, not added,
+                // so a deleted one stays in the table as deleted.
+                dataTable.AcceptChanges();
                 return lastRow - 1;
             }
         }

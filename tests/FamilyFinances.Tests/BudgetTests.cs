@@ -179,13 +179,20 @@ namespace FamilyFinances.Tests
                 s.Answer("Cancel", "OK");
                 s.Get<ToolStripMenuItem>("deleteRowToolStripMenuItem").PerformClick();
                 Assert.Equal(5, debits.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                // Mono begins an edit on a right-click of the current cell.
+                debits.CurrentCell = debits.Rows[1].Cells[0];
+                debits.BeginEdit(true);
                 s.Get<ToolStripMenuItem>("deleteRowToolStripMenuItem").PerformClick();
                 Assert.StartsWith("Delete Entry", s.Seen[1]);
                 Assert.Equal(new object[] { "Landlord", "Grocer", "Auto Insurance", "Tax Office" }, debits.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value));
                 Assert.Equal(4, ((System.Data.DataTable)debits.DataSource).Select().Length);
+                // An edit below the deleted row goes to its own entry's sheet row.
+                debits.Rows[3].Cells[2].Value = "$475.00";
                 using (XLWorkbook book = s.CloseAndOpenWorkbook())
                 {
                     Assert.Equal(1250.0, book.Worksheet("Debits").Cell(2, 3).GetDouble());
+                    Assert.Equal("Grocer", book.Worksheet("Debits").Cell(4, 1).GetString());
+                    Assert.Equal(new[] { 600.0, 475.0 }, new[] { 5, 6 }.Select(r => book.Worksheet("Debits").Cell(r, 3).GetDouble()));
                     Assert.Equal("Invoice paid", book.Worksheet("Income").Cell(3, 6).GetString());
                 }
             }

@@ -190,6 +190,11 @@ namespace FamilyFinances.Tests
                 Rectangle item = lstTo.GetItemRectangle(1);
                 Sandbox.Raise(lstTo, "MouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, item.X + 5, item.Y + 2, 0));
                 Assert.Equal("Visa", txtTo.Text);
+                // A matched box that was entered, and so not green, still takes its name on Return.
+                txtTo.Text = "Gro";
+                Sandbox.Raise(txtTo, "Enter", EventArgs.Empty);
+                s.Key("txtTo", Keys.Return);
+                Assert.Equal("Grocer", txtTo.Text);
             }
         }
 
