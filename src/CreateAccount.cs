@@ -76,16 +76,15 @@ namespace Family_Finances // #=== SET THE PROJECT NAME HERE
         /// <param name="e"></param>
         private void txtAcctName_Validating(object sender, CancelEventArgs e)
         {
-            // This warns about a short name but never sets e.Cancel, so focus can still leave the
-            // box.
+            // A short name is warned about and keeps focus here; a valid one lets focus go where
+            // the user sent it.
             if (txtAcctName.Text.Length < 4)
             {
                 MessageBox.Show("The Account Name Must be at least four characters.", "Account Name Too Short",
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
+                e.Cancel = true;
             }
-            else
-                cmboAccountType.Select();
         }
         /// <summary>
         /// Confirms the selected account type and sets up the rest of the form for it
@@ -165,11 +164,12 @@ namespace Family_Finances // #=== SET THE PROJECT NAME HERE
         }
         private void txtAcctNum_Validating(object sender, CancelEventArgs e)
         {
-            // When the check fails, focus is sent back to the number box, but the balance field is
-            // still shown and selected right after, and the Validating event is never cancelled.
+            // When the check fails, focus stays in the number box and the balance field is not
+            // opened.
             if (!checkAcctNum())
             {
-                txtAcctNum.Select();
+                e.Cancel = true;
+                return;
             }
             moveBalance();
         }
@@ -212,7 +212,7 @@ namespace Family_Finances // #=== SET THE PROJECT NAME HERE
         }
         private void txtStartingBalance_Validating(object sender, CancelEventArgs e)
         {
-            checkBalance();
+            e.Cancel = !checkBalance();
         }
         private Boolean checkBalance()
         {
@@ -240,8 +240,19 @@ namespace Family_Finances // #=== SET THE PROJECT NAME HERE
         }
         private void btnCommitAcct_Click(object sender, EventArgs e)
         {
-            // Tells the caller that the entries can be read. The form is hidden rather than
-            // closed, so the caller can still read the public boxes afterwards.
+            // Tells the caller that the entries can be read only when there are a name and a type,
+            // and the number and balance that the type shows pass their checks. The form is hidden
+            // rather than closed, so the caller can still read the public boxes afterwards.
+            if (txtAcctName.Text.Length < 4 || cmboAccountType.SelectedItem == null)
+            {
+                MessageBox.Show("An Account Name of at least four characters and an Account Type are needed.",
+                                "Account Not Complete", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if ((txtAcctNum.Visible && !checkAcctNum()) || (txtStartingBalance.Visible && !checkBalance()))
+            {
+                return;
+            }
             dataAvail = true;
             this.Hide();
         }
@@ -252,16 +263,17 @@ namespace Family_Finances // #=== SET THE PROJECT NAME HERE
             this.Hide();
         }
         /// <summary>
-        /// With intOnly set, the text must parse as an int. Otherwise it must parse as a double, so
-        /// "1e3" and "-5" both pass. Culture settings from the platform apply to both parses.
+        /// With intOnly set, the text must parse as an int. Otherwise it must parse as a decimal, as
+        /// the balance is then converted, so "-5" passes and "1e3" does not. Culture settings from
+        /// the platform apply to both parses.
         /// </summary>
         private bool isNumeric(string tstString, Boolean intOnly = false)
         {
             bool returnValue;
             if (!intOnly)
             {
-                double result;
-                returnValue = double.TryParse(tstString, out result);
+                decimal result;
+                returnValue = decimal.TryParse(tstString, out result);
             }
             else
             {

@@ -617,8 +617,8 @@ namespace Family_Finances
             if (newfile)
             {
                 // The file is emptied first, so a save replaces the old contents unless newfile is
-                // false.
-                initFile(fileName);
+                // false; a file that cannot be emptied is not saved to.
+                if (!initFile(fileName)) { return; }
             }
             if (withHeader)
             {
@@ -737,7 +737,12 @@ namespace Family_Finances
                 return;
             }
 
-            // vRow and vCol come from the last mouse-down on a grid cell.
+            // vRow and vCol come from the last mouse-down on a grid cell. One on a header, on the
+            // new row, or on a row of another grid beyond this one's names no entry here.
+            if (vRow < 0 || vCol < 0 || vRow >= dgv.Rows.Count || dgv.Rows[vRow].IsNewRow)
+            {
+                return;
+            }
             String k1val = dgv.Rows[vRow].Cells[vCol].Value.ToString();
             DialogResult delMsg = MessageBox.Show("Really delete the entry for: " + k1val + "?" + "\n\r" + "\n\r" + "If deleted you must 'SAVE' to make the change permanent.",
                 "Delete Entry", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
@@ -874,11 +879,12 @@ namespace Family_Finances
                 {
                     return false;
                 }
+                return appendLine(line2Write, fileName);
             }
             return true;
         }
 
-        private void initFile(string fileName)
+        private bool initFile(string fileName)
         {
             
             try
@@ -893,8 +899,10 @@ namespace Family_Finances
                     fileName + " was not found.\n\r" +
                     "\n\rCreate it?",
                     "File Missing Error", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                // Yes tries again; No tells the caller that the file was not emptied.
+                return dlgError == DialogResult.Yes && initFile(fileName);
             }
-            
+            return true;
         }
         private void dtpStart_ValueChanged(object sender, EventArgs e)
         {

@@ -14,6 +14,8 @@ namespace Family_Finances {
             // The lists are emptied first so that reloading does not duplicate entries.
             lstFrom.Items.Clear();
             lstTo.Items.Clear();
+            cmboPayFrom.Items.Clear();
+            cmboReconcile.Items.Clear();
             foreach (Microsoft.Office.Interop.Excel.Worksheet wsheet in xlWorkbook.Worksheets) {
 
                 // The label names the routine and the sheet in progress, so a failure can be
@@ -22,9 +24,9 @@ namespace Family_Finances {
                 if (wsheet.Cells[1, 1].Value == null) {
 
                 } else {
-                    // Cell A1 is cast to text and its first three characters tag the sheet, so any
-                    // non-empty A1 must be text at least three characters long.
-                    string whichBook = ((string)wsheet.Cells[1, 1].Value).Substring(0, 3);
+                    // Cell A1 is read as text and its first three characters tag the sheet; a
+                    // number, a date or text shorter than three characters tags nothing.
+                    string whichBook = Convert.ToString(wsheet.Cells[1, 1].Value).PadRight(3).Substring(0, 3);
                     // Only sheets tagged (B), (C) or (V) are offered as transfer, payment and
                     // reconcile accounts.
                     if (whichBook == "(B)" || whichBook == "(C)" || whichBook == "(V)") {
@@ -66,7 +68,7 @@ namespace Family_Finances {
                 if (wsheet.Cells[1, 1].Value == null) {
 
                 } else {
-                    string whichBook = ((string)wsheet.Cells[1, 1].Value).Substring(0, 3);
+                    string whichBook = Convert.ToString(wsheet.Cells[1, 1].Value).PadRight(3).Substring(0, 3);
                     // Only (B) sheets go to the checking picker and only (C) sheets to the credit
                     // picker; (V) sheets appear in neither.
                     if (whichBook == "(B)") {
@@ -204,6 +206,9 @@ namespace Family_Finances {
                 //Top2
                 g.DrawLine(borderPen, new Point(rect.X + box.Padding.Left + (int)(strSize.Width), rect.Y),
                                       new Point(rect.X + rect.Width, rect.Y));
+                textBrush.Dispose();
+                borderBrush.Dispose();
+                borderPen.Dispose();
             }
         }
 
@@ -255,7 +260,9 @@ namespace Family_Finances {
         }
 
         void dgvDebits_KeyUp(object sender, KeyEventArgs e) {
-            if (e.KeyCode == Keys.Return) {
+            // dgvRow is -1 once the edited cell is written, so a Return with no edit of its own,
+            // as after an edit in the other grid, writes nothing.
+            if (e.KeyCode == Keys.Return && dgvRow >= 0) {
                 // An emptied cell is never written back, so clearing a grid cell leaves the old
                 // worksheet value in place.
                 if (dgvDebits.Rows[dgvRow].Cells[dgvCol].Value == null) {
@@ -264,15 +271,17 @@ namespace Family_Finances {
                 string tmpStr = dgvDebits.Rows[dgvRow].Cells[dgvCol].Value.ToString();
                 // Grid column 0 is worksheet column 1; the row is the entry's own sheet row.
                 xl_CellUpdate("Debits", dgvSheetRow(dgvDebits, dgvRow), dgvCol + 1, tmpStr);
+                dgvRow = -1;
             }
         }
         void dgvIncome_KeyUp(object sender, KeyEventArgs e) {
-            if (e.KeyCode == Keys.Return) {
+            if (e.KeyCode == Keys.Return && dgvRow >= 0) {
                 if (dgvIncome.Rows[dgvRow].Cells[dgvCol].Value == null) {
                     return;
                 }
                 string tmpStr = dgvIncome.Rows[dgvRow].Cells[dgvCol].Value.ToString();
                 xl_CellUpdate("Income", dgvSheetRow(dgvIncome, dgvRow), dgvCol + 1, tmpStr);
+                dgvRow = -1;
             }
         }
         int dgvSheetRow(DataGridView dgv, int gridRow) {

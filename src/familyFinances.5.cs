@@ -119,12 +119,12 @@ namespace Family_Finances
                             // sumStart only moves on "S" rows, so a Summary with no "S" row since
                             // the last one sums from the earlier start point.
                             sumStart = wsRow;
-                            rngDate.Interior.Color = Color.LawnGreen;
+                            rngDate.Interior.Color = ColorTranslator.ToWin32(Color.LawnGreen);
                         }
                     }
                     else
                     {
-                        rngDate.Interior.Color = Color.Gold;
+                        rngDate.Interior.Color = ColorTranslator.ToWin32(Color.Gold);
 
                         tList.Add("=SUM(I" + sumStart.ToString() + ":I" + (wsRow - 1).ToString() + ")");
                         tList.Add("=SUM(J" + sumStart.ToString() + ":J" + (wsRow - 1).ToString() + ")");
@@ -228,7 +228,7 @@ namespace Family_Finances
                 accountName = lstTo;
             }
 
-            string name = newName.Text;
+            string name = newName.Text.Trim();
 
             // Only acts when the text box is showing the error color, meaning the typed name
             // matched no list entry.

@@ -300,7 +300,8 @@ namespace Family_Finances
         {
             string curRng = cellCol + cellRow.ToString();
             Excel.Range rng = ws.get_Range(curRng);
-            rng.Interior.Color = cellColor;
+            // Excel takes a colour as its number (0x00BBGGRR), not as a managed Color.
+            rng.Interior.Color = ColorTranslator.ToWin32(cellColor);
         }
 
         #region Reconcile Utilities

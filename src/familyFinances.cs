@@ -330,6 +330,7 @@ namespace Family_Finances
         private string adjTime(string tstTime)
         {
             bool isPM = false;
+            bool isAM = false;
             // Strip out Colon
             // Check PM
             if (!isNumeric(tstTime, true))
@@ -347,6 +348,7 @@ namespace Family_Finances
                 {
                     pmLoc = tstTime.ToUpper().IndexOf("A");
                     tstTime = tstTime.Substring(0, pmLoc);
+                    isAM = true;
                 }
             }
             if (!isNumeric(tstTime, true))
@@ -361,13 +363,15 @@ namespace Family_Finances
             // A PM time below 1200 gets 12 hours added, so "1p" (100) becomes 1300, while "12p"
             // (1200) is left as noon.
             if (isPM && iTstTime < 1200) iTstTime = iTstTime + 1200;
+            // An AM time in the twelve o'clock hour is just after midnight, so "12:30a" is 0030.
+            if (isAM && iTstTime >= 1200 && iTstTime < 1300) iTstTime = iTstTime - 1200;
             if (iTstTime < 0)
             {
                 return (null);
             }
-            // Only the whole value is range-checked, so a minutes part above 59, as in "1275",
-            // still passes.
-            if (iTstTime > 2359)
+            // Neither the whole value above 2359 nor a minutes part above 59, as in "1275", is a
+            // time.
+            if (iTstTime > 2359 || iTstTime % 100 > 59)
             {
                 return (null);
             }

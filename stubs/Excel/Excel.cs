@@ -427,16 +427,18 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// The fill colour, set cell by cell: ClosedXML 0.95.4 leaves the cells of a cleared range
-        /// unfilled when the same fill is set on the range as a whole.
+        /// The fill colour, a number 0x00BBGGRR as Excel takes it (a managed Color fails, as it
+        /// does across COM), set cell by cell: ClosedXML 0.95.4 leaves the cells of a cleared
+        /// range unfilled when the same fill is set on the range as a whole.
         /// </summary>
-        public Color Color
+        public object Color
         {
             set
             {
+                XLColor fill = XLColor.FromColor(ColorTranslator.FromOle(Convert.ToInt32(value)));
                 foreach (IXLCell cell in range.Cells())
                 {
-                    cell.Style.Fill.BackgroundColor = XLColor.FromColor(value);
+                    cell.Style.Fill.BackgroundColor = fill;
                 }
             }
         }

@@ -174,7 +174,12 @@ namespace FamilyFinances.Tests
                 income.Rows[1].Cells[5].Value = "Invoice paid";
                 Sandbox.Raise(income, "KeyUp", new KeyEventArgs(Keys.Return));
 
+                // A mouse-down on a Work Grid row below Debits' last names no entry there, and
+                // Delete asks nothing.
+                s.Click("btnCalcVert");
+                Sandbox.Raise(s.Get<DataGridView>("dgvWorking"), "CellMouseDown", new DataGridViewCellMouseEventArgs(0, 20, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
                 s.Get<TabControl>("tcVertical").SelectedIndex = 1;
+                s.Get<ToolStripMenuItem>("deleteRowToolStripMenuItem").PerformClick();
                 Sandbox.Raise(debits, "CellMouseDown", new DataGridViewCellMouseEventArgs(0, 1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
                 s.Answer("Cancel", "OK");
                 s.Get<ToolStripMenuItem>("deleteRowToolStripMenuItem").PerformClick();

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using ClosedXML.Excel;
 using Xunit;
 
 namespace FamilyFinances.Tests
@@ -12,6 +13,12 @@ namespace FamilyFinances.Tests
         {
             using (var s = new Sandbox())
             {
+                using (XLWorkbook book = new XLWorkbook("FamilyFinances.xlsx"))
+                {
+                    // A sheet whose A1 is a number tags no account.
+                    book.AddWorksheet("Notes").Cell(1, 1).SetValue(42);
+                    book.Save();
+                }
                 s.Start();
                 Assert.Equal(new[] { "Checking", "Visa", "Hardware", "Acme Payroll", "City Power", "Grocer", "Landlord", "Side Work" }, s.Get<ListBox>("lstFrom").Items.Cast<string>());
                 Assert.Equal(s.Get<ListBox>("lstFrom").Items.Cast<string>(), s.Get<ListBox>("lstTo").Items.Cast<string>());
