@@ -216,13 +216,13 @@ namespace Family_Finances // #=== SET THE PROJECT NAME HERE
         }
         private Boolean checkBalance()
         {
-            string doIt = txtStartingBalance.Text;
+            string balanceText = txtStartingBalance.Text;
             // Removes the dollar sign, double quotes and thousands separators, so "$1,234.50" is
             // tested as 1234.50. Empty input fails the parse and shows the message.
-            doIt = doIt.Replace("$", "");
-            doIt = doIt.Replace("\"", "");
-            doIt = doIt.Replace(",", "");
-            if (!isNumeric(doIt, false))
+            balanceText = balanceText.Replace("$", "");
+            balanceText = balanceText.Replace("\"", "");
+            balanceText = balanceText.Replace(",", "");
+            if (!isNumeric(balanceText, false))
             {
                 MessageBox.Show("Starting Balance Must Be a Dollar Ammount.",
                                 "Starting Balance Not In Dollars", MessageBoxButtons.OK,
@@ -234,7 +234,7 @@ namespace Family_Finances // #=== SET THE PROJECT NAME HERE
                 // Rewrites the box in a fixed dollar format, so 1234.5 shows as "$1,234.50". The
                 // "$" and "," added here are stripped again on the next check, so re-validating
                 // the same text still passes.
-                txtStartingBalance.Text = (Convert.ToDecimal(doIt)).ToString("$#,##0.00");
+                txtStartingBalance.Text = (Convert.ToDecimal(balanceText)).ToString("$#,##0.00");
                 return true;
             }
         }

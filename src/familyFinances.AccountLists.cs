@@ -299,8 +299,8 @@ namespace Family_Finances {
 
         #region Change Cell Data In Data Different Worksheets
         void xl_RowUpdate(string wsName, int wsRow, List<string> xlData, int startCol = 1) {
-            Microsoft.Office.Interop.Excel.Worksheet wsDebits = xl_SheetSelectByName(wsName);
-            if (wsDebits == null) {
+            Microsoft.Office.Interop.Excel.Worksheet ws = xl_SheetSelectByName(wsName);
+            if (ws == null) {
                 appendLine(System.DateTime.Now.ToString() + "\txl_RowUpdate:xl_SheetSelectByName(\"" + wsName + "\") returned a Null", "errors.log");
                 MessageBox.Show("Unable to Find Worksheet: " + wsName + "\r\n\r\nReturning null.", "Worksheet Not Found!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 // The abort flag and the -1 error code tell callers that nothing was written.
@@ -313,20 +313,20 @@ namespace Family_Finances {
             // nothing.
             int xlCol = startCol;
             foreach (string xlCell in xlData) {
-                wsDebits.Cells[wsRow, xlCol].Value = xlCell;
+                ws.Cells[wsRow, xlCol].Value = xlCell;
                 xlCol++;
             } 
         }
         void xl_CellUpdate(string wsName, int wsRow, int wsCol, string newValue) {
-            Microsoft.Office.Interop.Excel.Worksheet wsIncome = xl_SheetSelectByName(wsName);
-            if (wsIncome == null) {
+            Microsoft.Office.Interop.Excel.Worksheet ws = xl_SheetSelectByName(wsName);
+            if (ws == null) {
                 appendLine(System.DateTime.Now.ToString() + "\txl_CellUpdate:xl_SheetSelectByName(\"" + wsName + "\") returned a Null", "errors.log");
                 MessageBox.Show("Unable to Find Worksheet: " + wsName + "\r\n\r\nReturning null.", "Worksheet Not Found!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 gblAbort = true;
                 gblError = -1;
                 return;
             }
-            wsIncome.Cells[wsRow, wsCol].Value = newValue;
+            ws.Cells[wsRow, wsCol].Value = newValue;
         }
 
 

@@ -9,21 +9,21 @@ namespace Family_Finances
 	public partial class familyFinances : Form
 	{
 		#region | Events |
-		private void dtpReconCurr_ValueChanged_1(object sender, EventArgs e)
+		private void dtpToday_ValueChanged(object sender, EventArgs e)
 		{
 			// The combo text is used as the worksheet name, so the reconcile choice must match a
 			// sheet name exactly.
-			string reconDate = cmboReconcile.Text;
+			string reconSheet = cmboReconcile.Text;
 			Excel.Worksheet worksheet;
-			worksheet = xl_SheetSelectByName(reconDate);
+			worksheet = xl_SheetSelectByName(reconSheet);
 			// Amount entry is enabled only once the named worksheet has been found.
 			if (worksheet == null)
 			{
-				MessageBox.Show("The Worksheet named: " + reconDate + " could not be found." + "\r\n\r\nNo Action is being taken. Start Over.", "Worksheet Not Found!", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				MessageBox.Show("The Worksheet named: " + reconSheet + " could not be found." + "\r\n\r\nNo Action is being taken. Start Over.", "Worksheet Not Found!", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 			}
 			else { setBottomRow(worksheet); txtReconAmt.Enabled = true; }
 		}
-		private void dtpReconStop_ValueChanged(object sender, EventArgs e)
+		private void dtpLastStat_ValueChanged(object sender, EventArgs e)
 		{
 			// The date is read from dtpLastStat, whatever picker raised the event, and is stored
 			// under the reconcile name in the Statements section.

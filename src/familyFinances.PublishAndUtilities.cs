@@ -76,13 +76,13 @@ namespace Family_Finances
                 return;
             }
 
-            Excel.Range rngDate;
-            rngDate = (Excel.Range)ws.Range["B:B", Type.Missing];
-            rngDate.NumberFormat = "d-mmm-yy";
+            Excel.Range rng;
+            rng = (Excel.Range)ws.Range["B:B", Type.Missing];
+            rng.NumberFormat = "d-mmm-yy";
 
             // Both currency ranges are passed together, so E through J get the currency format.
-            rngDate = (Excel.Range)ws.Range["E:E", "I:J"];
-            rngDate.NumberFormat = "$#,##0.00_);[Red]($#,##0.00)";
+            rng = (Excel.Range)ws.Range["E:E", "I:J"];
+            rng.NumberFormat = "$#,##0.00_);[Red]($#,##0.00)";
 
             int wsRow = 1;
             int sumStart = 1;
@@ -90,7 +90,7 @@ namespace Family_Finances
             tList.Add(bankAccount);
             tList.Add(creditCard);
             xl_list2Row(ws, tList, wsRow);
-            bool printethese = false;
+            bool printThese = false;
             wsRow += 1;
             foreach (DataGridViewRow r in dgvWorking.Rows)
             {
@@ -100,11 +100,11 @@ namespace Family_Finances
                 if (dgvWorking.Rows[rIndx].Cells[6].Value == null) { continue; }
                 // Rows before the first "S" row are never written; once one is seen, every later
                 // row with a non-null column 6 is published.
-                if (dgvWorking.Rows[rIndx].Cells[6].Value.ToString().Trim() == "S") { printethese = true; }
-                if (printethese)
+                if (dgvWorking.Rows[rIndx].Cells[6].Value.ToString().Trim() == "S") { printThese = true; }
+                if (printThese)
                 {
-                    string x = "A" + wsRow.ToString() + ":J" + wsRow.ToString();
-                    rngDate = (Excel.Range)ws.Range[x, Type.Missing];
+                    string rowAddress = "A" + wsRow.ToString() + ":J" + wsRow.ToString();
+                    rng = (Excel.Range)ws.Range[rowAddress, Type.Missing];
 
                     tList = dgv_Row2List(dgvWorking, rIndx);
                     if (tList[2] != "Summary")
@@ -119,12 +119,12 @@ namespace Family_Finances
                             // sumStart only moves on "S" rows, so a Summary with no "S" row since
                             // the last one sums from the earlier start point.
                             sumStart = wsRow;
-                            rngDate.Interior.Color = ColorTranslator.ToWin32(Color.LawnGreen);
+                            rng.Interior.Color = ColorTranslator.ToWin32(Color.LawnGreen);
                         }
                     }
                     else
                     {
-                        rngDate.Interior.Color = ColorTranslator.ToWin32(Color.Gold);
+                        rng.Interior.Color = ColorTranslator.ToWin32(Color.Gold);
 
                         tList.Add("=SUM(I" + sumStart.ToString() + ":I" + (wsRow - 1).ToString() + ")");
                         tList.Add("=SUM(J" + sumStart.ToString() + ":J" + (wsRow - 1).ToString() + ")");
@@ -216,23 +216,23 @@ namespace Family_Finances
 
         private void add_TransAcctName(object sender, EventArgs e, string fromWhere)
         {
-            ListBox accountName;
-            TextBox newName;
+            ListBox lstBox;
+            TextBox thisBox;
 
 
             if (fromWhere == "From") {
-                newName = txtFrom;
-                accountName = lstFrom;
+                thisBox = txtFrom;
+                lstBox = lstFrom;
             } else {
-                newName = txtTo;
-                accountName = lstTo;
+                thisBox = txtTo;
+                lstBox = lstTo;
             }
 
-            string name = newName.Text.Trim();
+            string name = thisBox.Text.Trim();
 
             // Only acts when the text box is showing the error color, meaning the typed name
             // matched no list entry.
-            if (newName.BackColor != defErrColor) { return; };                   // Index not selected, ignore this routine
+            if (thisBox.BackColor != defErrColor) { return; };                   // Index not selected, ignore this routine
 
             // Names shorter than four characters after trimming are ignored.
             if (name.Trim().Length < 4) { return; }
@@ -256,20 +256,20 @@ namespace Family_Finances
             // used range is then re-sorted on that column.
             xl_CellUpdate("Accounts", (lastRow + 1), 1, name);
 
-            Excel.Range UsedRange1 = ws.UsedRange;
-            UsedRange1.Sort(UsedRange1.Columns[1], Excel.XlSortOrder.xlAscending);
+            Excel.Range usedRange = ws.UsedRange;
+            usedRange.Sort(usedRange.Columns[1], Excel.XlSortOrder.xlAscending);
 
             // The index is looked up after the add; if it is still not found the box stays in the
             // error color.
-            int rowZ = findInListBox(accountName, name);
-            if (rowZ == -1)
+            int foundIDX = findInListBox(lstBox, name);
+            if (foundIDX == -1)
             {
-                newName.BackColor = defErrColor;
+                thisBox.BackColor = defErrColor;
                 return;
             };
 
-            newName.BackColor = defGoodColor;
-            accountName.SelectedIndex = rowZ;
+            thisBox.BackColor = defGoodColor;
+            lstBox.SelectedIndex = foundIDX;
 
             // Focus moves From, then To, then Amount, following the order of entry.
             if (fromWhere == "From")

@@ -93,7 +93,7 @@ namespace Family_Finances
             // The search window ends two months before the date in the row just above lastRow. For
             // example, a row dated 15 March stops the search once dates fall to 15 January or
             // earlier.
-            dynamic futurDate = ws.Cells[lastRow - 1, 1].Value.AddMonths(-2);
+            dynamic oldestDate = ws.Cells[lastRow - 1, 1].Value.AddMonths(-2);
             int i = lastRow;
             do
             {
@@ -108,7 +108,7 @@ namespace Family_Finances
                 {
                     return i;
                 }
-            } while (ws.Cells[i, 1].value > futurDate);
+            } while (ws.Cells[i, 1].value > oldestDate);
 
             return -1;
          }
@@ -117,7 +117,7 @@ namespace Family_Finances
         {
             System.DateTime test = System.DateTime.Now;
             //Set Up Reconcile Transaction Prompt
-            smmPrompt.htmlPrompt r = new smmPrompt.htmlPrompt
+            smmPrompt.htmlPrompt prompt = new smmPrompt.htmlPrompt
             {
                 title = "", Width = 1000, Height = 350, Top = 175, Left = 125
             };
@@ -211,7 +211,7 @@ namespace Family_Finances
                     continue;
                 }
 
-                DialogResult dr = transFoundPrompt(ws, r, fRow);
+                DialogResult dr = transFoundPrompt(ws, prompt, fRow);
                 if (dr == System.Windows.Forms.DialogResult.Yes)
                 {
                     string checkNum = xl_GetCellValue(ws, fRow, 3)[3];

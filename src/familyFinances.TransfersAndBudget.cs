@@ -252,24 +252,24 @@ namespace Family_Finances
                 string curYear = System.DateTime.Now.Year.ToString();
                 if (tstYear != curYear)
                 {
-                    smmPrompt.htmlPrompt forBal = new smmPrompt.htmlPrompt();
-                    forBal.title = "";
-                    forBal.Width = 1000;
-                    forBal.Height = 350;
-                    forBal.Top = 175;
-                    forBal.Left = 125;
-                    forBal.setPrompt = "<html><center>" +
+                    smmPrompt.htmlPrompt yearPrompt = new smmPrompt.htmlPrompt();
+                    yearPrompt.title = "";
+                    yearPrompt.Width = 1000;
+                    yearPrompt.Height = 350;
+                    yearPrompt.Top = 175;
+                    yearPrompt.Left = 125;
+                    yearPrompt.setPrompt = "<html><center>" +
                         "<font face=\"Comic Sans MS\" color=\"Black\" size=\"15.75\">" +
                         "Date Is Not This Year?<br><br>Are You Sure?";
-                    forBal.setButtons("R", "Leave Tab", "3");
-                    forBal.setButtons("C", "Enter a Date", "4");
-                    forBal.setButtons("L", "", "6");
-                    forBal.btnRight.Focus();
+                    yearPrompt.setButtons("R", "Leave Tab", "3");
+                    yearPrompt.setButtons("C", "Enter a Date", "4");
+                    yearPrompt.setButtons("L", "", "6");
+                    yearPrompt.btnRight.Focus();
 
-                    DialogResult dlgBal = forBal.ShowDialog();
+                    DialogResult dlgYear = yearPrompt.ShowDialog();
                     // The Abort result moves the user to tab index 1 instead of keeping focus on
                     // the date.
-                    if (dlgBal == DialogResult.Abort)
+                    if (dlgYear == DialogResult.Abort)
                     {
                         this.tcMain.SelectedIndex = 1;
                         adjustVertical();
@@ -568,7 +568,7 @@ namespace Family_Finances
             }
             else if (tcMain.SelectedTab.Text == "Vertical Budget")
             {
-                if (!verticleLoaded)
+                if (!verticalLoaded)
                 {
                     dgv_SetBackColor(dgvDebits, defBackColor);
                     dgv_SetBackColor(dgvIncome, defBackColor);
@@ -638,9 +638,9 @@ namespace Family_Finances
         private List<string> dgv_Row2List(DataGridView dgv, int row2List)
         {
             List<string> dataPart = new List<string>();
-            foreach (DataGridViewColumn Row in dgv.Columns)
+            foreach (DataGridViewColumn col in dgv.Columns)
             {
-                int k = Row.Index;
+                int k = col.Index;
                 // A row index below 0 returns the column headers instead of cell values.
                 if (row2List < 0)
                 {
@@ -668,9 +668,9 @@ namespace Family_Finances
         private string dgv_Row2String(DataGridView dgv, int row2List, string delimChar = "\t")
         {
             string fullLine = "";
-            foreach (DataGridViewColumn Row in dgv.Columns)
+            foreach (DataGridViewColumn col in dgv.Columns)
             {
-                int k = Row.Index;
+                int k = col.Index;
                 if (row2List < 0)
                 {
 

@@ -35,7 +35,7 @@ namespace Family_Finances
         private Color defErrColor = Color.Salmon;
         private Color defTabColor = Color.WhiteSmoke;
         private Color defGoodColor = Color.LightGreen;
-        private bool verticleLoaded = false;  // indicate that all records are loaded, but not yet viewed
+        private bool verticalLoaded = false;  // indicate that all records are loaded, but not yet viewed
         private bool skipErrorDate = false; // User Presses Commit to ignore Date Error
         private bool accountsChanged = false; // indicate that accounts were changed
         private string gblWorksheetName = ""; // Set to indicate Excel Sheet Name
@@ -76,7 +76,7 @@ namespace Family_Finances
             this.Text = gblName;
             string ifile = iniFile; // ini file name for load and save
             // When the INI file cannot be loaded, the setup dialog collects user and folder paths
-            // and a fresh file is written with a default window position of 25,25, so doSetup1
+            // and a fresh file is written with a default window position of 25,25, so readSettings
             // below always finds the keys it reads.
             if(!ini.loadINI(ifile))
             {
@@ -92,9 +92,9 @@ namespace Family_Finances
                 ini.save(ifile);
                 createINI.Close();
             }
-            // doSetup1 has to run before choosing wbFilePath, because userName and both folder
+            // readSettings has to run before choosing wbFilePath, because userName and both folder
             // paths come from the INI values it reads.
-            doSetup1();
+            readSettings();
             xlApp = new Microsoft.Office.Interop.Excel.Application();
             xlApp.Visible = true;
             // The away path is used whenever the user name stored in the INI differs from the
@@ -135,7 +135,7 @@ namespace Family_Finances
                     mySetup.Close();
                     // After Setup the paths are reloaded and checked again; a second miss aborts
                     // instead of prompting once more.
-                    doSetup1();
+                    readSettings();
                     if (userName != myUserName) wbFilePath = awayFolderPathName;
                     else wbFilePath = homeFolderPathName;
                     if (!System.IO.File.Exists(wbFilePath))
@@ -257,7 +257,7 @@ namespace Family_Finances
             return false;
         }
 
-        private void doSetup1()
+        private void readSettings()
         {
             userName = ini.getValue("UserName", "Main");
             homeFolderPathName = ini.getValue("HomePathName", "Main");
@@ -503,7 +503,7 @@ namespace Family_Finances
         private System.Windows.Forms.Label lblChkNo;
         private System.Windows.Forms.TextBox txtChkNo;
         private System.Windows.Forms.TabPage tabPage1;
-        private System.Windows.Forms.Label lclCheckingAcct;
+        private System.Windows.Forms.Label lblCheckingAcct;
         private System.Windows.Forms.ComboBox cmboCredit;
         private System.Windows.Forms.ComboBox cmboChecking;
         private System.Windows.Forms.Label lblInstructions;
