@@ -91,7 +91,7 @@ namespace Family_Finances {
             }
             string tmpStr = thisBox.Text;
             int foundIDX = findInListBox(lstBox, tmpStr);
-            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return) {
+            if (e.KeyCode == Keys.Return) {
                 // A box that isTextValid has not marked yet, or whose text matches nothing in the
                 // list, keeps focus on Return; a box holding a listed name takes it and moves on.
                 if (thisBox.BackColor == defBackColor || foundIDX == -1) {

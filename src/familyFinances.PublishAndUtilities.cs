@@ -76,12 +76,11 @@ namespace Family_Finances
                 return;
             }
 
-            Excel.Range rng;
-            rng = (Excel.Range)ws.Range["B:B", Type.Missing];
+            Excel.Range rng = ws.Range["B:B", Type.Missing];
             rng.NumberFormat = "d-mmm-yy";
 
             // Both currency ranges are passed together, so E through J get the currency format.
-            rng = (Excel.Range)ws.Range["E:E", "I:J"];
+            rng = ws.Range["E:E", "I:J"];
             rng.NumberFormat = "$#,##0.00_);[Red]($#,##0.00)";
 
             int wsRow = 1;
@@ -104,7 +103,7 @@ namespace Family_Finances
                 if (printThese)
                 {
                     string rowAddress = "A" + wsRow.ToString() + ":J" + wsRow.ToString();
-                    rng = (Excel.Range)ws.Range[rowAddress, Type.Missing];
+                    rng = ws.Range[rowAddress, Type.Missing];
 
                     tList = dgv_Row2List(dgvWorking, rIndx);
                     if (tList[2] != "Summary")

@@ -64,12 +64,12 @@ namespace Family_Finances
             this.txtReconAmt.BackColor = this.defBackColor;
             if (e.KeyCode == Keys.Return)
             {
-                // This first call only validates the text and sets gblError. The text is not
+                // fixDollars sets gblError on a bad amount. The text is not
                 // rewritten unless the amount is valid.
-                string x = fixDollars(this.txtReconAmt.Text);
+                string inDollars = fixDollars(this.txtReconAmt.Text);
                 if (gblError == 0)
                 {
-                    this.txtReconAmt.Text = fixDollars(this.txtReconAmt.Text);
+                    this.txtReconAmt.Text = inDollars;
                     this.txtReconAmt.BackColor = this.defBackColor;
                     processReconcile();
                     this.txtReconAmt.SelectionStart = 0;
@@ -115,22 +115,11 @@ namespace Family_Finances
 
         private void processReconcile()
         {
-            System.DateTime test = System.DateTime.Now;
             //Set Up Reconcile Transaction Prompt
             smmPrompt.htmlPrompt prompt = new smmPrompt.htmlPrompt
             {
                 title = "", Width = 1000, Height = 350, Top = 175, Left = 125
             };
-
-            //Setup bank Reconcile prompt
-            long lastKey = createKey(dtpLastStat.Value, "115959");
-            long todayKey = createKey(dtpToday.Value, "115959");
-
-            //Check against this value for a match. 
-            decimal findAmt = us2D(this.txtReconAmt.Text);
-
-            //set up array to be filled with transaction data
-            List<string> transInfo = new List<string>();
 
             //Get account chosen in combobox
             string argWS = cmboReconcile.Text;
@@ -249,8 +238,7 @@ namespace Family_Finances
             string payee = xl_GetCellValue(ws, fRow, 4)[3];
             string cat = xl_GetCellValue(ws, fRow, 5)[3];
             string checkDate = xl_GetCellDate(ws, fRow, 1);
-            List<string> amtInfo = new List<string>();
-            amtInfo = xl_GetCellValue(ws, fRow, 7);
+            List<string> amtInfo = xl_GetCellValue(ws, fRow, 7);
             string amount = us2D(amtInfo[0]).ToString("#,##0.00"); //amount = ws.Cells[fRow, 7].Value
             prompt.setPrompt = "<html><center>" +
                                 "<font face=\"Comic Sans MS\" color=\"Black\" size=\"15.75\">Found! @ " + fRow.ToString() + checkNum + "<br>" +
@@ -263,19 +251,16 @@ namespace Family_Finances
             prompt.setButtons("R", "Yes", "6");
             // Focus goes to Yes so that pressing Enter confirms the match.
             prompt.btnRight.Focus();
-            DialogResult result1 = prompt.ShowDialog();
-            return result1;
+            return prompt.ShowDialog();
         }
 
         private int xl_RangeFindRow(Excel.Worksheet ws, string rngBase, int colLastRow, string searchTerm)
         {
             string curRng = rngBase + colLastRow.ToString().Trim();
             Excel.Range rng = ws.get_Range(curRng);
-            Excel.Range found = rng;
-            
             // Searches backward by columns with a partial match, so the last cell containing the
             // term is found. A term that is only part of a cell's text also matches.
-            found = rng.Find(searchTerm, Type.Missing, Excel.XlFindLookIn.xlValues, Excel.XlLookAt.xlPart, Excel.XlSearchOrder.xlByColumns, Excel.XlSearchDirection.xlPrevious, Type.Missing, Type.Missing, Type.Missing);
+            Excel.Range found = rng.Find(searchTerm, Type.Missing, Excel.XlFindLookIn.xlValues, Excel.XlLookAt.xlPart, Excel.XlSearchOrder.xlByColumns, Excel.XlSearchDirection.xlPrevious, Type.Missing, Type.Missing, Type.Missing);
             // 0 means not found. Row numbers in a sheet start at 1.
             if (found == null) { return 0; }
             return found.Row;
@@ -352,7 +337,6 @@ namespace Family_Finances
             //our myColors Array
             for (int ndx = 0; ndx < 16; ndx++)
             {
-                int myClr = ini.getColorInt("Color" + (ndx).ToString().Trim(), "Colors", true);
                 iniColors.Add(ini.getColorInt("Color" + (ndx).ToString().Trim(), "Colors", true));
             }
 
@@ -401,7 +385,7 @@ namespace Family_Finances
             green = bigNum / 256;
             bigNum = bigNum - green * 256;
             blue = bigNum;
-            return red.ToString() + ", " + green.ToString() + ", " + blue.ToString(); ;
+            return red.ToString() + ", " + green.ToString() + ", " + blue.ToString();
         }
 
         private void txtTesttext_KeyDown(object sender, KeyEventArgs e)

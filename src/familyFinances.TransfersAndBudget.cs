@@ -226,7 +226,7 @@ namespace Family_Finances
         private void txtDate_KeyDown(object sender, KeyEventArgs e)
         {
             this.txtDate.BackColor = defBackColor;
-            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return)
             {
                 adjustTxtDate(txtDate.Text); 
             }
@@ -495,8 +495,7 @@ namespace Family_Finances
 
             try
             {
-                decimal rCost = Convert.ToDecimal(inString);
-                return rCost;
+                return Convert.ToDecimal(inString);
             }
             catch
             {
@@ -516,10 +515,7 @@ namespace Family_Finances
             }
             // A key of yyyyMMddHHmmss has 14 digits, which fits in Int64. Any timeMod that is not
             // 6 characters keeps the date's own time.
-            Int64 rKey = Convert.ToInt64(newDate + newTime);
-
-            return rKey;
-            
+            return Convert.ToInt64(newDate + newTime);
         }
 
         ////  Utilities
@@ -645,7 +641,7 @@ namespace Family_Finances
                 if (row2List < 0)
                 {
                     
-                        dataPart.Add(dgv.Columns[k].HeaderText.ToString());
+                        dataPart.Add(dgv.Columns[k].HeaderText);
                         
                 }
                 else
@@ -674,7 +670,7 @@ namespace Family_Finances
                 if (row2List < 0)
                 {
 
-                    fullLine = fullLine + dgv.Columns[k].HeaderText.ToString() + delimChar;
+                    fullLine = fullLine + dgv.Columns[k].HeaderText + delimChar;
 
                 }
                 else
@@ -795,7 +791,7 @@ namespace Family_Finances
                 {
                     // Valid dates are stored in dd-MMM-yyyy form. Invalid ones keep the typed text
                     // and are shown in the error color.
-                    dgv.Rows[tRow].Cells[tCol].Value = fixDate(eVal);
+                    dgv.Rows[tRow].Cells[tCol].Value = dateTest;
                 }
             }
 
@@ -941,14 +937,8 @@ namespace Family_Finances
 
         private void dgvAccounts_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            int rTmp;
-            int cTmp;
-
-            rTmp = e.RowIndex;
-            cTmp = e.ColumnIndex;
-            
             // accountsChanged is false when the edit was on the header row or left the cell empty.
-            accountsChanged = processDataGridValueChange(dgvAccounts, rTmp, cTmp);
+            accountsChanged = processDataGridValueChange(dgvAccounts, e.RowIndex, e.ColumnIndex);
         }
     }
 }

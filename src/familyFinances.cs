@@ -70,15 +70,13 @@ namespace Family_Finances
             txtTo.TextChanged += (sender, e) => { isTextValid(sender, e, "To"); }; // Highlight what was typed with existing accounts
             txtFrom.KeyDown += (sender, e) => { transTextKeyDown(sender, e, "From"); }; // Highlight what was typed with existing accounts
             txtTo.KeyDown += (sender, e) => { transTextKeyDown(sender, e, "To"); }; // Highlight what was typed with existing accounts
-            string machineName = System.Environment.MachineName; // Not currently used
             string myUserName = System.Environment.UserName;
             gblName = myUserName + " Family Finances v2.0.2: ";
             this.Text = gblName;
-            string ifile = iniFile; // ini file name for load and save
             // When the INI file cannot be loaded, the setup dialog collects user and folder paths
             // and a fresh file is written with a default window position of 25,25, so readSettings
             // below always finds the keys it reads.
-            if(!ini.loadINI(ifile))
+            if(!ini.loadINI(iniFile))
             {
                 MessageBox.Show("load ini returned false");
                 createINI.userName = myUserName;
@@ -89,7 +87,7 @@ namespace Family_Finances
                 ini.setValue("Main", "AwayPathName", createINI.awayFolder);
                 ini.setValue("Location", "LastX", "25");
                 ini.setValue("Location", "LastY", "25");
-                ini.save(ifile);
+                ini.save(iniFile);
                 createINI.Close();
             }
             // readSettings has to run before choosing wbFilePath, because userName and both folder
@@ -130,7 +128,7 @@ namespace Family_Finances
                         ini.setValue("Main", "AwayPathName", mySetup.awayFolder);
                         ini.setValue("Location", "LastX", "25");
                         ini.setValue("Location", "LastY", "25");
-                    ini.save(ifile);
+                    ini.save(iniFile);
                     }
                     mySetup.Close();
                     // After Setup the paths are reloaded and checked again; a second miss aborts
@@ -241,7 +239,7 @@ namespace Family_Finances
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message.ToString());
+                        MessageBox.Show(ex.Message);
                         return false;
                     }
                 }
@@ -252,7 +250,7 @@ namespace Family_Finances
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.Message.ToString());
+                MessageBox.Show(e.Message);
             }
             return false;
         }
@@ -391,8 +389,7 @@ namespace Family_Finances
                 // rejected.
                 if (gblError == 0) // valid dollar amount.
                 {
-                    // fixDollars runs a second time here; InDollars already holds the same result.
-                    txtAmount.Text = fixDollars(txtAmount.Text);
+                    txtAmount.Text = InDollars;
                     txtAmount.BackColor = defBackColor;
                     btnCommit.Enabled = true;
                     btnCommit.Focus();
@@ -422,9 +419,7 @@ namespace Family_Finances
         private int xl_LastRowValCol(Worksheet ws, int colNum)
         {
             int lastRow = xl_LastUsedRow(ws);
-            int shiftRow = 0;
-
-            shiftRow = lastRow;
+            int shiftRow = lastRow;
             while(shiftRow > 1)
             {
                 if (ws.Cells[shiftRow, colNum].Value == null)
